@@ -26,7 +26,7 @@ namespace ConsoleCalculator
 
 
         // ##################################################################
-        // ########## Computer functions (VVV Do not much with vvv) #########
+        // ########## Computer functions (VVV Do not muck with vvv) #########
         // ##################################################################
 
 
